@@ -108,7 +108,7 @@ namespace Welcome
         {
             if (ProgramStarting == false)
             {
-                ProgramSettings.PlayDefaultVoice = true;
+                ProgramSettings.set_PlayDefaultVoice(true);
                 ClosePlayer();
                 this.checkBox2_AudioFilesVoice.IsChecked = false;
             }
@@ -117,7 +117,7 @@ namespace Welcome
         {
             if (ProgramStarting == false)
             {
-                ProgramSettings.PlayDefaultVoice = false;
+                ProgramSettings.set_PlayDefaultVoice(false);
                 this.checkBox1_DefaultVoice.IsChecked = false;
             }
             // Runs outside the ProgramStarting check, so the window also grows when the saved
@@ -199,7 +199,7 @@ namespace Welcome
         public void getSettings()
         {
             ProgramStarting = true;
-            if (ProgramSettings.PlayDefaultVoice == true)
+            if (ProgramSettings.get_PlayDefaultVoice() == true)
             {
                 checkBox1_DefaultVoice.IsChecked = true;
                 checkBox2_AudioFilesVoice.IsChecked = false;
@@ -209,12 +209,12 @@ namespace Welcome
                 checkBox1_DefaultVoice.IsChecked = false;
                 checkBox2_AudioFilesVoice.IsChecked = true;
             }
-            checkBox2_RotateWallpaper.IsChecked = ProgramSettings.RotateWallpaper;
+            checkBox2_RotateWallpaper.IsChecked = ProgramSettings.get_RotateWallpaper();
 
-            checkBox1.IsChecked = ProgramSettings.CloseOnVoice;
+            checkBox1.IsChecked = ProgramSettings.get_CloseOnVoice();
 
-            listBox1.SelectedIndex = ProgramSettings.List1Index;
-            listBox2.SelectedIndex = ProgramSettings.List2Index;
+            listBox1.SelectedIndex = ProgramSettings.get_List1Index();
+            listBox2.SelectedIndex = ProgramSettings.get_List2Index();
 
             listBox3.SelectedIndex = 0;
             listBox4.SelectedIndex = 0;
@@ -272,7 +272,7 @@ namespace Welcome
         {
             if (ProgramStarting == false)
             {
-                ProgramSettings.List1Index = listBox1.SelectedIndex;
+                ProgramSettings.set_List1Index(listBox1.SelectedIndex);
                 playIndex_List1();
             }
         }
@@ -290,7 +290,7 @@ namespace Welcome
         {
             if (ProgramStarting == false)
             {
-                ProgramSettings.List2Index = listBox2.SelectedIndex;
+                ProgramSettings.set_List2Index(listBox2.SelectedIndex);
                 playIndex_List2();
             }
         }
@@ -391,13 +391,13 @@ namespace Welcome
 
         /// <summary>
         /// Changed_CloseOnVoice is set true on both check and uncheck, so it marks only that the
-        /// value changed; the new value itself is in ProgramSettings.CloseOnVoice.
+        /// value changed; the new value itself is stored by ProgramSettings.set_CloseOnVoice.
         /// </summary>
         private void checkBox1_Checked_1(object sender, RoutedEventArgs e)
         {
             if (ProgramStarting == false)
             {
-                ProgramSettings.CloseOnVoice = true;
+                ProgramSettings.set_CloseOnVoice(true);
                 Window1.Changed_CloseOnVoice = true;
             }
         }
@@ -406,7 +406,7 @@ namespace Welcome
         {
             if (ProgramStarting == false)
             {
-                ProgramSettings.CloseOnVoice = false;
+                ProgramSettings.set_CloseOnVoice(false);
                 Window1.Changed_CloseOnVoice = true;
             }
         }
@@ -428,7 +428,7 @@ namespace Welcome
             if (ProgramStarting == false)
             {
                 Window1.WantToStart_BackImage = true;
-                ProgramSettings.RotateWallpaper = true;
+                ProgramSettings.set_RotateWallpaper(true);
             }
         }
 
@@ -437,7 +437,7 @@ namespace Welcome
             if (ProgramStarting == false)
             {
                 Window1.WantToStop_BackImage = true;
-                ProgramSettings.RotateWallpaper = false;
+                ProgramSettings.set_RotateWallpaper(false);
             }
         }
 

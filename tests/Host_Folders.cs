@@ -1,0 +1,29 @@
+/*
+ * Points LocalApplicationData at a fresh temp folder for this run (under Mono through
+ * XDG_DATA_HOME) and creates in it only what the host installs: the VoiceCommanderApp folder and
+ * the vendor folder.
+ */
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Welcome.Tests
+{
+    static class Host_Folders
+    {
+        public static readonly string Root;
+        public static readonly string VendorFolder;
+
+        static Host_Folders()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "welcome-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Root);
+            string appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            Directory.CreateDirectory(Path.Combine(appData, "VoiceCommanderApp"));
+            VendorFolder = Path.Combine(appData, "Torratix Programs", "Voice Commander");
+            Directory.CreateDirectory(VendorFolder);
+        }
+    }
+}
