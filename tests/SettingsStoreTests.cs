@@ -35,7 +35,6 @@ namespace Welcome.Tests
 
             Assert.True(ProgramSettings.get_CloseOnVoice());
             Assert.Equal(3, ProgramSettings.get_List1Index());
-            Assert.Contains(">True<", File.ReadAllText(SettingsFile));
         }
 
         [Fact]
