@@ -13,15 +13,16 @@ namespace Welcome.Tests
 {
     static class Host_Folders
     {
-        public static readonly string Root;
+        public static readonly string SettingsFolder;
         public static readonly string VendorFolder;
 
         static Host_Folders()
         {
-            Root = Path.Combine(Path.GetTempPath(), "welcome-tests-" + Guid.NewGuid().ToString("N"));
+            string Root = Path.Combine(Path.GetTempPath(), "welcome-tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Root);
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            Directory.CreateDirectory(Path.Combine(appData, "VoiceCommanderApp"));
+            SettingsFolder = Path.Combine(appData, "VoiceCommanderApp");
+            Directory.CreateDirectory(SettingsFolder);
             VendorFolder = Path.Combine(appData, "Torratix Programs", "Voice Commander");
             Directory.CreateDirectory(VendorFolder);
         }

@@ -2,7 +2,6 @@
  * The settings store: ProgramSettings over XMLDatabase, in the Window.xml that XMLFileCheck writes
  * from the embedded default.
  */
-using System;
 using System.IO;
 using Xunit;
 
@@ -14,7 +13,7 @@ namespace Welcome.Tests
 
         public SettingsStoreTests()
         {
-            SettingsFile = Path.Combine(Host_Folders.Root, "VoiceCommanderApp", "Window.xml");
+            SettingsFile = Path.Combine(Host_Folders.SettingsFolder, "Window.xml");
             File.Delete(SettingsFile);
         }
 
