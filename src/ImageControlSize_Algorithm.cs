@@ -15,10 +15,10 @@ namespace Welcome
         internal Rectangle getValidSize(int imgH, int imgW, int ScreenH, int ScreenW)
         {
             // Integer math: a 1080 screen gives PercentH 10, so an 800-high image scores 80 and
-            // gets height 1080; Convert.ToByte throws once a quotient exceeds 255.
+            // gets height 1080.
             byte PercentH = Convert.ToByte(ScreenH/100); int Hxx =imgH/PercentH;
             byte PercentW = Convert.ToByte(ScreenW / 100); int Wxx = imgW / PercentW;
-            short PerHX = Convert.ToByte((imgH / PercentH)); short PerWX = Convert.ToByte((imgW / PercentW)); short PermitPercent = 70;
+            int PerHX = imgH / PercentH; int PerWX = imgW / PercentW; short PermitPercent = 70;
 
             if (PerHX >= PermitPercent)
             { Toreturn.Height = ScreenH; }

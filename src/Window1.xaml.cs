@@ -156,7 +156,7 @@ namespace Welcome
                  resourceUri = new Uri(CurrentWallpaper.GetCurrentWallpaper(), UriKind.RelativeOrAbsolute);
             }
             bitmapImage = new BitmapImage(resourceUri);
-            DrayingLib.Image _image = DrayingLib.Image.FromFile(resourceUri.AbsolutePath);
+            DrayingLib.Image _image = DrayingLib.Image.FromFile(resourceUri.LocalPath);
             ImageBrush1.ImageSource = bitmapImage;
             ImageBrush2.ImageSource = bitmapImage;
 
@@ -168,6 +168,7 @@ namespace Welcome
             // getValidSize takes height before width, for both the image and the screen; the
             // rectangle it returns sizes BackImg.
             DrayingLib.Rectangle _NewImageSize = new ImageControlSize_Algorithm().getValidSize(_image.Height, _image.Width, WindowSize.Height, WindowSize.Width);
+            _image.Dispose();
             BackImg.Height = _NewImageSize.Height;
             BackImg.Width = _NewImageSize.Width;
 

@@ -60,6 +60,7 @@ namespace Welcome
                     key.SetValue(@"TileWallpaper", "1");
                     break;
             }
+            key.Close();
 
             
         }

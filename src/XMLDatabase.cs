@@ -35,9 +35,7 @@ namespace Welcome
             {
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.Load(XMLFileCheck.getSettingsFilePath());
-                // The name sits between single quotes, so a name containing an apostrophe makes
-                // the XPath invalid and leads to the repair prompt.
-                string xpath = "Settings/Vars[Name=" + "'" + Varname.Trim() + "'" + "]";
+                string xpath = "Settings/Vars[Name=" + XPath_Literal(Varname.Trim()) + "]";
                 XmlNode SettingVarsNode = xDoc.SelectSingleNode(xpath);
 
                 if (SettingVarsNode != null)
@@ -54,6 +52,16 @@ namespace Welcome
             }
             mutex.ReleaseMutex();
             return i;
+        }
+        /// <summary>
+        /// Quotes a name as an XPath string; XPath has no escape for a quote, so a name holding an
+        /// apostrophe is joined from pieces with concat().
+        /// </summary>
+        static string XPath_Literal(String Name)
+        {
+            if (!Name.Contains("'"))
+                return "'" + Name + "'";
+            return "concat('" + Name.Replace("'", "', \"'\", '") + "')";
         }
         static void XMLFileError(string ex)
         {
@@ -99,7 +107,7 @@ namespace Welcome
             try{
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.Load(XMLFileCheck.getSettingsFilePath());
-                string xpath = "Settings/Vars[Name="+"'"+VariableName.Trim()+"'" +"]";
+                string xpath = "Settings/Vars[Name="+XPath_Literal(VariableName.Trim()) +"]";
                 XmlNode SettingVarsNode = xDoc.SelectSingleNode(xpath);             
 
                 // A missing name yields an empty string rather than an error; the value is trimmed
@@ -125,7 +133,7 @@ namespace Welcome
             {
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.Load(XMLFileCheck.getSettingsFilePath());
-                string xpath = "Settings/Vars[Name=" + "'" + VariableName.Trim() + "'" + "]";
+                string xpath = "Settings/Vars[Name=" + XPath_Literal(VariableName.Trim()) + "]";
                 XmlNode SettingVarsNode = xDoc.SelectSingleNode(xpath);
                 // A missing name makes this line throw, which routes to the repair prompt instead
                 // of adding the entry.
@@ -148,7 +156,7 @@ namespace Welcome
             {
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.Load(XMLFileCheck.getSettingsFilePath());
-                string xpath = "Settings/Vars[Name=" + "'" + VariableName.Trim() + "'" + "]";
+                string xpath = "Settings/Vars[Name=" + XPath_Literal(VariableName.Trim()) + "]";
                 XmlNode SettingVarsNode = xDoc.SelectSingleNode(xpath);
                 // The value is stored trimmed, and only into an entry that already exists.
                 SettingVarsNode.LastChild.InnerText = Value.Trim();

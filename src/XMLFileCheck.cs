@@ -44,11 +44,11 @@ namespace Welcome
             }
 
             /// <summary>
-            /// WriteAllBytes does not create folders, so without the VoiceCommanderApp folder this
-            /// throws and the caller exits.
+            /// Creates the VoiceCommanderApp folder when it is missing, as WriteAllBytes does not.
             /// </summary>
             internal static void GenerateXMLFile(String Path)
             {
+                Directory.CreateDirectory(Path);
                 // Create the file and/or overwrite if it already exists            
                 File.WriteAllBytes(Path + @"\" + "Window.xml", Welcome.Properties.Resources.Settings1);
             }

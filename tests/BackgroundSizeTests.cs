@@ -12,6 +12,8 @@ namespace Welcome.Tests
         [InlineData(700, 1000, 1000, 1000)]
         // 690 is 69% of the height; 1400 reaches 73% of the width.
         [InlineData(690, 1400, 690, 1920)]
+        // A large photo: 300% of the height and 315% of the width.
+        [InlineData(3000, 6000, 1000, 1920)]
         public void Screen_Size_Where_The_Image_Reaches_70_Percent(int ImgH, int ImgW, int ExpectedH, int ExpectedW)
         {
             System.Drawing.Rectangle Size = new ImageControlSize_Algorithm().getValidSize(ImgH, ImgW, 1000, 1920);

@@ -25,6 +25,24 @@ namespace Welcome.Tests
         }
 
         [Fact]
+        public void Missing_Settings_Folder_Is_Created()
+        {
+            Directory.Delete(Host_Folders.SettingsFolder, true);
+
+            Assert.True(XMLDatabase.Already_Word_ExistencyCheck("CloseOnVoice"));
+            Assert.True(File.Exists(SettingsFile));
+        }
+
+        [Fact]
+        public void Name_With_An_Apostrophe_Is_Looked_Up()
+        {
+            Assert.False(XMLDatabase.Already_Word_ExistencyCheck("Don't Ask"));
+            File.WriteAllText(SettingsFile, "<Settings><Vars><Name>Don't Ask</Name><Value>True</Value></Vars></Settings>");
+
+            Assert.Equal("True", XMLDatabase.Get_ValueOfVariable("Don't Ask"));
+        }
+
+        [Fact]
         public void Set_Then_Get_Persists_Through_The_File()
         {
             ProgramSettings.set_CloseOnVoice(true);
