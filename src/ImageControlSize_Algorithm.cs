@@ -18,7 +18,7 @@ namespace Welcome
             // gets height 1080.
             byte PercentH = Convert.ToByte(ScreenH/100); int Hxx =imgH/PercentH;
             byte PercentW = Convert.ToByte(ScreenW / 100); int Wxx = imgW / PercentW;
-            int PerHX = imgH / PercentH; int PerWX = imgW / PercentW; short PermitPercent = 70;
+            int PerHX = Hxx; int PerWX = Wxx; short PermitPercent = 70;
 
             if (PerHX >= PermitPercent)
             { Toreturn.Height = ScreenH; }
