@@ -14,16 +14,16 @@ namespace Welcome
             switch (CurrentWallpaper.ToReturn)
             {
                 case "Morning":
-                    PlayMorningTunee1.PlayFromList(SettingsVariables.List1Index, mediaelement);
+                    GreetingTune.PlayMorning_FromList(SettingsVariables.List1Index, mediaelement);
                     break;
                 case "Afternoon":
-                    PlayMorningTunee1.PlayAfternoon_FromList(0, mediaelement);
+                    GreetingTune.PlayAfternoon_FromList(0, mediaelement);
                     break;
                 case "Evening":
-                    PlayMorningTunee1.PlayEvening_FromList(0, mediaelement);
+                    GreetingTune.PlayEvening_FromList(0, mediaelement);
                     break;
                 case "Night":
-                    PlayMorningTunee1.PlayNight_FromList(SettingsVariables.List2Index, mediaelement);
+                    GreetingTune.PlayNight_FromList(SettingsVariables.List2Index, mediaelement);
                     break;
                 default:
                     break;

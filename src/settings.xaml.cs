@@ -1,7 +1,7 @@
 /*
  * Runs the settings window: it loads the stored choices from ProgramSettings into the controls,
  * writes each later user change back, and previews clips through the single MediaElement by way of
- * PlayMorningTunee. Setting IsChecked or SelectedIndex from code raises the same Checked,
+ * PreviewTune. Setting IsChecked or SelectedIndex from code raises the same Checked,
  * Unchecked and SelectionChanged handlers as a click. The ProgramStarting flag therefore marks the
  * load in getSettings and makes those handlers skip saving and playing. The window keeps a fixed
  * size, snaps back to the position given to LocationSet and hides instead of closing, and a
@@ -256,7 +256,7 @@ namespace Welcome
         private void playIndex_List1()
         {
             instance.LoadedBehavior = MediaState.Play;
-            PlayMorningTunee.PlayFromList(listBox1.SelectedIndex, instance);
+            PreviewTune.PlayMorning_FromList(listBox1.SelectedIndex, instance);
         }
 
 
@@ -303,7 +303,7 @@ namespace Welcome
         private void playIndex_List2()
         {
             instance.LoadedBehavior = MediaState.Play;
-            PlayMorningTunee.PlayNight_FromList(listBox2.SelectedIndex, instance);
+            PreviewTune.PlayNight_FromList(listBox2.SelectedIndex, instance);
         }
 
         private void listBox2_MouseDoubleClick(object sender, MouseButtonEventArgs e)
@@ -320,7 +320,7 @@ namespace Welcome
         private void playIndex_List3()
         {
             instance.LoadedBehavior = MediaState.Play;
-            PlayMorningTunee.PlayAfternoon_FromList(listBox3.SelectedIndex, instance);
+            PreviewTune.PlayAfternoon_FromList(listBox3.SelectedIndex, instance);
         }
 
         private void image4_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -347,7 +347,7 @@ namespace Welcome
         private void playIndex_List4()
         {
             instance.LoadedBehavior = MediaState.Play;
-            PlayMorningTunee.PlayEvening_FromList(listBox4.SelectedIndex, instance);
+            PreviewTune.PlayEvening_FromList(listBox4.SelectedIndex, instance);
         }
 
         private void image5_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)

@@ -9,13 +9,13 @@ using System.Windows.Controls;
 
 namespace Welcome
 {
-    class PlayMorningTunee1
+    class GreetingTune
     {
         /// <summary>
         /// Shared by all four methods; null until one of them runs.
         /// </summary>
         static public MediaElement instanceIs = null;
-        public static void PlayFromList(int index, MediaElement instance)
+        public static void PlayMorning_FromList(int index, MediaElement instance)
         {
             //Here i set the path of my media...
             

@@ -11,14 +11,14 @@ using System.Windows.Controls;
 
 namespace Welcome
 {
-    class PlayMorningTunee
+    class PreviewTune
     {
         /// <summary>
         /// Holds the element from the most recent call of any method here; every call overwrites
         /// it.
         /// </summary>
         public static MediaElement instanceIs;
-        public static void PlayFromList(int index,MediaElement instance)
+        public static void PlayMorning_FromList(int index,MediaElement instance)
         {
             instanceIs = instance;
             instance.Volume = 100;
