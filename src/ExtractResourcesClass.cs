@@ -1,7 +1,7 @@
 /*
  * Writes the clips embedded in the assembly's resources out to disk as files, one writer per clip,
  * so they can be played from a file path. ExtractAll_DefaultResources drives them all: it takes
- * the folder from CreateWallpaperResource.TellPath() and calls each writer with that folder joined
+ * the folder from CreateAudioResource.TellPath() and calls each writer with that folder joined
  * to the clip's file-name constant. These are the same constants the playback code appends to its
  * own folder.
  */
@@ -64,17 +64,17 @@ namespace Welcome
         /// </summary>
         public static void ExtractAll_DefaultResources()
         {
-            string path = CreateWallpaperResource.TellPath();
-            Morning_1(path + "\\" + CreateWallpaperResource.Morning_1);
-            Morning_2(path + "\\" + CreateWallpaperResource.Morning_2);
-            Morning_3(path + "\\" + CreateWallpaperResource.morning_3);
-            Morning_4(path + "\\" + CreateWallpaperResource.Morning_4);
-            Afternoon_1(path + "\\" + CreateWallpaperResource.Afternoon_1);
-            Evening_1(path + "\\" + CreateWallpaperResource.Evening_1);
-            Night_1(path + "\\" + CreateWallpaperResource.Night_1);
-            Night_2(path + "\\" + CreateWallpaperResource.Night_2);
-            Night_3(path + "\\" + CreateWallpaperResource.Night_3);
-            Night_4(path + "\\" + CreateWallpaperResource.Night_4); 
+            string path = CreateAudioResource.TellPath();
+            Morning_1(path + "\\" + CreateAudioResource.Morning_1);
+            Morning_2(path + "\\" + CreateAudioResource.Morning_2);
+            Morning_3(path + "\\" + CreateAudioResource.Morning_3);
+            Morning_4(path + "\\" + CreateAudioResource.Morning_4);
+            Afternoon_1(path + "\\" + CreateAudioResource.Afternoon_1);
+            Evening_1(path + "\\" + CreateAudioResource.Evening_1);
+            Night_1(path + "\\" + CreateAudioResource.Night_1);
+            Night_2(path + "\\" + CreateAudioResource.Night_2);
+            Night_3(path + "\\" + CreateAudioResource.Night_3);
+            Night_4(path + "\\" + CreateAudioResource.Night_4); 
 
         }
   

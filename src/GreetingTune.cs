@@ -2,7 +2,7 @@
  * Points a MediaElement at one of the bundled tunes for a time of day. Each method records the
  * element in instanceIs, so the last caller's element is the one kept. It then sets LoadedBehavior
  * to Play so playback starts as soon as a source is set, and maps an index to a file name under
- * CreateWallpaperResource.Solid_TellPath().
+ * CreateAudioResource.Solid_TellPath().
  */
 using System;
 using System.Windows.Controls;
@@ -22,23 +22,23 @@ namespace Welcome
             instanceIs = instance;
             instanceIs.LoadedBehavior = MediaState.Play;
             instance.Volume = 100;
-            // Indices 0 to 3 pick the four morning files, e.g. index 2 picks morning_3; any other
+            // Indices 0 to 3 pick the four morning files, e.g. index 2 picks Morning_3; any other
             // index leaves Source unchanged, so the element keeps its previous tune.
             switch (index)
             {
                 case 0:
                     // new Uri(string) needs an absolute path, so a relative Solid_TellPath() would
                     // throw UriFormatException.
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath()+"\\"+CreateWallpaperResource.Morning_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath()+"\\"+CreateAudioResource.Morning_1);
                     break;
                 case 1:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Morning_2);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Morning_2);
                     break;
                 case 2:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath()+"\\"+CreateWallpaperResource.morning_3);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath()+"\\"+CreateAudioResource.Morning_3);
                     break;
                 case 3:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Morning_4);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Morning_4);
                     break;
 
             }
@@ -56,16 +56,16 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath()+"\\"+CreateWallpaperResource.Night_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath()+"\\"+CreateAudioResource.Night_1);
                     break;
                 case 1:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_2);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_2);
                     break;
                 case 2:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_3);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_3);
                     break;
                 case 3:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_4);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_4);
                     break;
             }
         }
@@ -82,7 +82,7 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Afternoon_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Afternoon_1);
                     break;
             }    
         }
@@ -98,7 +98,7 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Evening_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Evening_1);
                     break;
             }
         }

@@ -2,7 +2,7 @@
  * Points a WPF MediaElement at one of the unpacked greeting clips, chosen by time of day and list
  * position, so that the element plays it. Each method records the element in the shared static
  * field and sets its volume. It then builds an absolute file URI from
- * CreateWallpaperResource.Solid_TellPath(), a backslash and the clip's stored file name. These
+ * CreateAudioResource.Solid_TellPath(), a backslash and the clip's stored file name. These
  * methods only swap the Source; the clip starts because the Settings window sets LoadedBehavior to
  * Play before calling them.
  */
@@ -28,16 +28,16 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath()+ "\\" + CreateWallpaperResource.Morning_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath()+ "\\" + CreateAudioResource.Morning_1);
                     break;
                 case 1:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Morning_2);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Morning_2);
                     break;
                 case 2:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.morning_3);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Morning_3);
                     break;
                 case 3:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Morning_4);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Morning_4);
                     break;
             }
         }
@@ -48,16 +48,16 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_1);
                     break;
                 case 1:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_2);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_2);
                     break;
                 case 2:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_3);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_3);
                     break;
                 case 3:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Night_4);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Night_4);
                     break;
             }
         }
@@ -70,7 +70,7 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Afternoon_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Afternoon_1);
                     break;
             }
         }
@@ -81,7 +81,7 @@ namespace Welcome
             switch (index)
             {
                 case 0:
-                    instance.Source = new Uri(CreateWallpaperResource.Solid_TellPath() + "\\" + CreateWallpaperResource.Evening_1);
+                    instance.Source = new Uri(CreateAudioResource.Solid_TellPath() + "\\" + CreateAudioResource.Evening_1);
                     break;
             }
         }

@@ -60,7 +60,7 @@ namespace Welcome
                 int List1=ProgramSettings.get_List1Index();
                 int List2=ProgramSettings.get_List2Index();
                 bool vl = ProgramSettings.get_PlayDefaultVoice();
-                CreateWallpaperResource.CreateResourceDirectory();
+                CreateAudioResource.CreateResourceDirectory();
              while(true) // to run this thread for ever
             {
                 if (OtherWindow_WantstoStop == false)

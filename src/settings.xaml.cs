@@ -139,7 +139,7 @@ namespace Welcome
             listBox3.Height = 21;
             listBox4.Height = 21;
             getSettings();
-            CreateWallpaperResource.CreateResourceDirectory();
+            CreateAudioResource.CreateResourceDirectory();
             SizeController();
         }
 

@@ -1,5 +1,5 @@
 /*
- * The audio clips: CreateWallpaperResource.CreateResourceDirectory writes the embedded clips into
+ * The audio clips: CreateAudioResource.CreateResourceDirectory writes the embedded clips into
  * the Audio Resources folder.
  */
 using System.IO;
@@ -23,30 +23,30 @@ namespace Welcome.Tests
             if (Directory.Exists(AudioFolder))
                 Directory.Delete(AudioFolder, true);
 
-            CreateWallpaperResource.CreateResourceDirectory();
+            CreateAudioResource.CreateResourceDirectory();
 
             Assert.Equal(10, Directory.GetFiles(AudioFolder).Length);
-            AssertClip(CreateWallpaperResource.Morning_1, Res._1__Good_Morning);
-            AssertClip(CreateWallpaperResource.Morning_2, Res._2__Good_Morning_To_You);
-            AssertClip(CreateWallpaperResource.morning_3, Res._3__Hello_Good_Morning);
-            AssertClip(CreateWallpaperResource.Morning_4, Res._4__Wake_Up);
-            AssertClip(CreateWallpaperResource.Afternoon_1, Res._1__Good_Afternoon);
-            AssertClip(CreateWallpaperResource.Evening_1, Res._1__Good_Evening);
-            AssertClip(CreateWallpaperResource.Night_1, Res._1__Blue_Night);
-            AssertClip(CreateWallpaperResource.Night_2, Res._2__Good_Night);
-            AssertClip(CreateWallpaperResource.Night_3, Res._3__Good_Night);
-            AssertClip(CreateWallpaperResource.Night_4, Res._4__Good_Night);
+            AssertClip(CreateAudioResource.Morning_1, Res._1__Good_Morning);
+            AssertClip(CreateAudioResource.Morning_2, Res._2__Good_Morning_To_You);
+            AssertClip(CreateAudioResource.Morning_3, Res._3__Hello_Good_Morning);
+            AssertClip(CreateAudioResource.Morning_4, Res._4__Wake_Up);
+            AssertClip(CreateAudioResource.Afternoon_1, Res._1__Good_Afternoon);
+            AssertClip(CreateAudioResource.Evening_1, Res._1__Good_Evening);
+            AssertClip(CreateAudioResource.Night_1, Res._1__Blue_Night);
+            AssertClip(CreateAudioResource.Night_2, Res._2__Good_Night);
+            AssertClip(CreateAudioResource.Night_3, Res._3__Good_Night);
+            AssertClip(CreateAudioResource.Night_4, Res._4__Good_Night);
         }
 
         [Fact]
         public void Deleted_Clip_Comes_Back()
         {
-            CreateWallpaperResource.CreateResourceDirectory();
-            File.Delete(Path.Combine(AudioFolder, CreateWallpaperResource.Night_3));
+            CreateAudioResource.CreateResourceDirectory();
+            File.Delete(Path.Combine(AudioFolder, CreateAudioResource.Night_3));
 
-            CreateWallpaperResource.CreateResourceDirectory();
+            CreateAudioResource.CreateResourceDirectory();
 
-            AssertClip(CreateWallpaperResource.Night_3, Res._3__Good_Night);
+            AssertClip(CreateAudioResource.Night_3, Res._3__Good_Night);
         }
     }
 }

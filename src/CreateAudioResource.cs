@@ -11,7 +11,7 @@ using System.IO;
 
 namespace Welcome
 {
-    class CreateWallpaperResource
+    class CreateAudioResource
     {
         /// <summary>
         /// The same field is used both to check and to extract a file, so renaming one changes
@@ -19,7 +19,7 @@ namespace Welcome
         /// </summary>
         public static string Morning_1 = "1-Good Morning.mp3";
         public static string Morning_2 = "2-Good Morning To You.mp3";
-        public static string morning_3 = "3-Hello Good Morning.mp3";
+        public static string Morning_3 = "3-Hello Good Morning.mp3";
         public static string Morning_4 = "4- Wake Up.mp3";
         public static string Afternoon_1 = "1-Good Afternoon.mp3";
         public static string Evening_1 = "1-Good Evening.mp3";
@@ -34,20 +34,20 @@ namespace Welcome
         /// </summary>
         public static string TellPath()
         {
-            string windows = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            if(!Directory.Exists(windows + @"\" + "Torratix Programs"))
+            string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            if(!Directory.Exists(appDataPath + @"\" + "Torratix Programs"))
             {
-                Directory.CreateDirectory(windows + @"\Torratix Programs");
+                Directory.CreateDirectory(appDataPath + @"\Torratix Programs");
             }
-            if (!Directory.Exists(windows + @"\Torratix Programs" + "\\" + "Voice Commander"))
+            if (!Directory.Exists(appDataPath + @"\Torratix Programs" + "\\" + "Voice Commander"))
             {
-                Directory.CreateDirectory(windows + @"\Torratix Programs" + "\\" + "Voice Commander");
+                Directory.CreateDirectory(appDataPath + @"\Torratix Programs" + "\\" + "Voice Commander");
             }
-            if (!Directory.Exists(windows + @"\Torratix Programs\Voice Commander" + "\\" + "Audio Resources"))
+            if (!Directory.Exists(appDataPath + @"\Torratix Programs\Voice Commander" + "\\" + "Audio Resources"))
             {
-                Directory.CreateDirectory(windows + @"\Torratix Programs\Voice Commander" + "\\" + "Audio Resources");
+                Directory.CreateDirectory(appDataPath + @"\Torratix Programs\Voice Commander" + "\\" + "Audio Resources");
             }
-            return  windows+@"\Torratix Programs\Voice Commander"+ "\\" + "Audio Resources";
+            return  appDataPath+@"\Torratix Programs\Voice Commander"+ "\\" + "Audio Resources";
         }
         /// <summary>
         /// Returns the same path as TellPath but creates nothing, so the folder may not exist when
@@ -55,8 +55,8 @@ namespace Welcome
         /// </summary>
         public static string Solid_TellPath()
         {
-            string windows = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            return windows + @"\Torratix Programs\Voice Commander" + "\\" + "Audio Resources";
+            string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            return appDataPath + @"\Torratix Programs\Voice Commander" + "\\" + "Audio Resources";
         }
         public static void CreateResourceDirectory()
         {
@@ -89,9 +89,7 @@ namespace Welcome
             }
             if (!Morning_3Exists())
             {
-                // Uses the lowercase field morning_3, the same one Morning_3Exists checks, so the
-                // checked and extracted names match.
-                ExtractResourcesClass.Morning_3(Path + "\\" + morning_3);
+                ExtractResourcesClass.Morning_3(Path + "\\" + Morning_3);
             }
             if (!Morning_4Exists())
             {
@@ -137,7 +135,7 @@ namespace Welcome
         }
         public static Boolean Morning_3Exists()
         {
-            return System.IO.File.Exists(TellPath() + "\\" + morning_3);
+            return System.IO.File.Exists(TellPath() + "\\" + Morning_3);
         }
         public static Boolean Morning_4Exists()
         {
