@@ -1,7 +1,7 @@
 /*
  * Starts the tune for the current time of day on the given MediaElement. Morning and Night use the
  * list indices from SettingsVariables, Afternoon and Evening always take entry 0, and any other
- * value of CurrentWallpaper.ToReturn plays nothing.
+ * value of CurrentWallpaper.TimeOfDay_Word plays nothing.
  */
 using System.Windows.Controls;
 
@@ -11,7 +11,7 @@ namespace Welcome
     {
         public static void CallForPlay(MediaElement mediaelement)
         {
-            switch (CurrentWallpaper.ToReturn)
+            switch (CurrentWallpaper.TimeOfDay_Word)
             {
                 case "Morning":
                     GreetingTune.PlayMorning_FromList(SettingsVariables.List1Index, mediaelement);

@@ -15,7 +15,7 @@ namespace Welcome
         /// Shared across calls: when reading the file fails, getText returns whatever an earlier
         /// call stored here.
         /// </summary>
-        public static string ToReturn = "";
+        public static string TimeOfDay_Word = "";
         /// <summary>
         /// A fixed name lets later calls find the saved fallback image and skip saving it again.
         /// </summary>
@@ -28,12 +28,12 @@ namespace Welcome
             {
                
                 // An empty file makes Content[0] throw; the catch treats that like a missing file,
-                // and ToReturn keeps its earlier value. A blank first line becomes "Hi ".
+                // and TimeOfDay_Word keeps its earlier value. A blank first line becomes "Hi ".
                 string[] Content = File.ReadAllLines(filename);
-                ToReturn = Content[0];
-                if (ToReturn == "")
+                TimeOfDay_Word = Content[0];
+                if (TimeOfDay_Word == "")
                 {
-                    ToReturn = "Hi ";
+                    TimeOfDay_Word = "Hi ";
                 }
 
 
@@ -43,7 +43,7 @@ namespace Welcome
 
             }
 
-            return ToReturn;
+            return TimeOfDay_Word;
         }
 
         public static string GetCurrentWallpaper()
