@@ -85,9 +85,9 @@ namespace Welcome
             // The blank image is written once to %LocalAppData%\Temp and reused on later calls.
             if (File.Exists(TempPath + @"\" + Temp_ImageFileName + ".jpg") == false)
             {
-                Bitmap img1 = Welcome.Properties.Resources.blank;
-                img1.Save(TempPath + @"\"+ Temp_ImageFileName +".jpg", ImageFormat.Jpeg);
-                img1.Dispose();
+                Bitmap blankImage = Welcome.Properties.Resources.blank;
+                blankImage.Save(TempPath + @"\"+ Temp_ImageFileName +".jpg", ImageFormat.Jpeg);
+                blankImage.Dispose();
             }
 
             return TempPath +@"\" + Temp_ImageFileName +".jpg";
@@ -101,7 +101,7 @@ namespace Welcome
         public static void SetOld_WallPaper()
         {
             if(IS_Transcode_FileNotExist== false)
-            SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, GetCurrentWallpaper(), 3);
+            SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, GetCurrentWallpaper(), SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
         }
         public static void Set(string uri)
         {
