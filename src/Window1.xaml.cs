@@ -17,7 +17,7 @@ using System.Windows.Shapes;
 using System.Threading;
 using System.Windows.Media.Animation;
 using WinForms = System.Windows.Forms;
-using DrayingLib = System.Drawing;
+using Drawing = System.Drawing;
 using System.IO;
 using System.Media;
 
@@ -156,18 +156,18 @@ namespace Welcome
                  resourceUri = new Uri(CurrentWallpaper.GetCurrentWallpaper(), UriKind.RelativeOrAbsolute);
             }
             bitmapImage = new BitmapImage(resourceUri);
-            DrayingLib.Image _image = DrayingLib.Image.FromFile(resourceUri.LocalPath);
+            Drawing.Image _image = Drawing.Image.FromFile(resourceUri.LocalPath);
             ImageBrush1.ImageSource = bitmapImage;
             ImageBrush2.ImageSource = bitmapImage;
 
-            DrayingLib.Rectangle WindowSize = WinForms.Screen.PrimaryScreen.Bounds;
+            Drawing.Rectangle WindowSize = WinForms.Screen.PrimaryScreen.Bounds;
             // Shifts the background left by one fifteenth of the screen width using integer
             // division, e.g. 1920 / 15 = 128 px.
             BackImg.Margin = new Thickness((WindowSize.Width / 15) * -1, 0, 0, 0);
 
             // getValidSize takes height before width, for both the image and the screen; the
             // rectangle it returns sizes BackImg.
-            DrayingLib.Rectangle _NewImageSize = new ImageControlSize_Algorithm().getValidSize(_image.Height, _image.Width, WindowSize.Height, WindowSize.Width);
+            Drawing.Rectangle _NewImageSize = new ImageControlSize_Algorithm().getValidSize(_image.Height, _image.Width, WindowSize.Height, WindowSize.Width);
             _image.Dispose();
             BackImg.Height = _NewImageSize.Height;
             BackImg.Width = _NewImageSize.Width;
@@ -183,7 +183,7 @@ namespace Welcome
         {
             try
             {
-                DrayingLib.Rectangle WindowSize = WinForms.Screen.PrimaryScreen.Bounds;
+                Drawing.Rectangle WindowSize = WinForms.Screen.PrimaryScreen.Bounds;
 
                 // Sized to the primary screen's bounds; Window_StateChanged and Window_SizeChanged
                 // then force it back to maximized on any change.
@@ -199,8 +199,6 @@ namespace Welcome
                 {
                     AssignImage_OnStartup(true);
                 }
-
-                DrayingLib.Rectangle WindowSize2 = WinForms.Screen.PrimaryScreen.Bounds;
 
                 // With wallpaper rotation on, the desktop wallpaper is blanked and BackImg shows
                 // the captured image instead; Window_Closing puts the old wallpaper back.
@@ -256,13 +254,13 @@ namespace Welcome
                 // Read from the XAML values, margin 10,10 and size 40x40, which
                 // ShowSettings_Window uses for placement.
                 imgTop = (int) image2.Margin.Top;
-                imgLeft = (int)image2.Margin.Left; ;
+                imgLeft = (int)image2.Margin.Left;
                 imgHeight = (int)image2.Height;
                 imgWidth = (int)image2.Width;
 
                 // Left margin is half the screen width minus half of textBlock1's 300 px width,
                 // e.g. 960 - 150 = 810 on a 1920 px screen.
-                image5.Margin = new Thickness(((WindowSize2.Width / 2) - (textBlock1.Width / 2)), image5.Margin.Top, image5.Margin.Right, image5.Margin.Bottom);
+                image5.Margin = new Thickness(((WindowSize.Width / 2) - (textBlock1.Width / 2)), image5.Margin.Top, image5.Margin.Right, image5.Margin.Bottom);
                 
                 // set is static, so it is created and given its visibility handler only once.
                 if (set == null)
@@ -364,14 +362,14 @@ namespace Welcome
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            Shared();
+            StopProgram();
         }
 
         /// <summary>
         /// The button, its inner label and the WantToClose flag all route here, so every close
         /// request goes through SpeechRecognozer.StopProgram.
         /// </summary>
-        void Shared()
+        void StopProgram()
         {
             SpeechRecognozer.StopProgram();
         }
@@ -405,7 +403,7 @@ namespace Welcome
 
         private void label3_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            Shared();
+            StopProgram();
         }
 
         private void image2_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -612,7 +610,7 @@ namespace Welcome
                             if (WantToClose)
                             {
                                 WantToClose = false;
-                                Shared();
+                                StopProgram();
                             }
 
                             if (StopPlayer_Immediately)
