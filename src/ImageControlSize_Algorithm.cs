@@ -3,7 +3,6 @@
  * image's own size.
  */
 using System;
-using System;
 using System.Drawing;
 
 
@@ -11,26 +10,26 @@ namespace Welcome
 {
     class ImageControlSize_Algorithm
     {
-        Rectangle Toreturn;
+        Rectangle ValidSize;
         internal Rectangle getValidSize(int imgH, int imgW, int ScreenH, int ScreenW)
         {
-            // Integer math: a 1080 screen gives PercentH 10, so an 800-high image scores 80 and
-            // gets height 1080.
-            byte PercentH = Convert.ToByte(ScreenH/100); int Hxx =imgH/PercentH;
-            byte PercentW = Convert.ToByte(ScreenW / 100); int Wxx = imgW / PercentW;
-            int PerHX = Hxx; int PerWX = Wxx; short PermitPercent = 70;
+            // Integer math: a 1080 screen gives ScreenPercentH 10, so an 800-high image scores 80
+            // and gets height 1080.
+            byte ScreenPercentH = Convert.ToByte(ScreenH/100); int ImagePercentH =imgH/ScreenPercentH;
+            byte ScreenPercentW = Convert.ToByte(ScreenW / 100); int ImagePercentW = imgW / ScreenPercentW;
+            short PermitPercent = 70;
 
-            if (PerHX >= PermitPercent)
-            { Toreturn.Height = ScreenH; }
-            if (PerHX < PermitPercent)
-            { Toreturn.Height = imgH; }
+            if (ImagePercentH >= PermitPercent)
+            { ValidSize.Height = ScreenH; }
+            if (ImagePercentH < PermitPercent)
+            { ValidSize.Height = imgH; }
 
-            if (PerWX >= PermitPercent)
-            { Toreturn.Width = ScreenW; }
-            else if (PerWX < PermitPercent)
-            { Toreturn.Width = imgW; }
+            if (ImagePercentW >= PermitPercent)
+            { ValidSize.Width = ScreenW; }
+            else if (ImagePercentW < PermitPercent)
+            { ValidSize.Width = imgW; }
 
-            return Toreturn;
+            return ValidSize;
         }
     }
 }
