@@ -18,14 +18,14 @@ namespace Welcome
 
         public static void HideIcons_Window()
         {
-            IntPtr raised_1= FindWindowEx(IntPtr.Zero, IntPtr.Zero, "Progman", null);
-            ShowWindow(raised_1, 0);
+            IntPtr progman= FindWindowEx(IntPtr.Zero, IntPtr.Zero, "Progman", null);
+            ShowWindow(progman, 0);
         }
 
         public static void ShowIcons_Window()
         {
-            IntPtr raised_1 = FindWindowEx(IntPtr.Zero, IntPtr.Zero, "Progman", null);
-            ShowWindow(raised_1, 5);
+            IntPtr progman = FindWindowEx(IntPtr.Zero, IntPtr.Zero, "Progman", null);
+            ShowWindow(progman, 5);
         }
     }
 }
