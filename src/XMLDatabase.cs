@@ -30,7 +30,7 @@ namespace Welcome
         public static bool Already_Word_ExistencyCheck(String Varname)
         {
             mutex.WaitOne();
-            bool i = false;
+            bool Exists = false;
             try
             {
                 XmlDocument xDoc = new XmlDocument();
@@ -40,10 +40,10 @@ namespace Welcome
 
                 if (SettingVarsNode != null)
                 {
-                    i = true;
+                    Exists = true;
                 }
                 else
-                    i  = false;
+                    Exists = false;
 
             }
             catch (Exception ex)
@@ -51,7 +51,7 @@ namespace Welcome
                 XMLFileError(ex.Message);
             }
             mutex.ReleaseMutex();
-            return i;
+            return Exists;
         }
         /// <summary>
         /// Quotes a name as an XPath string; XPath has no escape for a quote, so a name holding an
@@ -63,13 +63,13 @@ namespace Welcome
                 return "'" + Name + "'";
             return "concat('" + Name.Replace("'", "', \"'\", '") + "')";
         }
-        static void XMLFileError(string ex)
+        static void XMLFileError(string message)
         {
            // Choosing Yes deletes the file so the restarted program regenerates it from the
            // embedded default; No exits at once.
-           DialogResult OK= System.Windows.Forms.MessageBox.Show("Invalid settings file detected.\nPress 'Yes' for repair file and press 'No' for exit.   \n\n=> Error detail: "+ex, "My Voice Commander- My GoodDay Caller error message", MessageBoxButtons.YesNo);
+           DialogResult Answer= System.Windows.Forms.MessageBox.Show("Invalid settings file detected.\nPress 'Yes' for repair file and press 'No' for exit.   \n\n=> Error detail: "+message, "My Voice Commander- My GoodDay Caller error message", MessageBoxButtons.YesNo);
 
-           if (OK == DialogResult.Yes)
+           if (Answer == DialogResult.Yes)
            {
                try
                {

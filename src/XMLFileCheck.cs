@@ -18,13 +18,13 @@ namespace Welcome
 {
         class XMLFileCheck
         {
-            private static String what ="";
+            private static String SettingsFilePath ="";
             internal static String getSettingsFilePath()
             {
                 try
                 {
                     string SubPath;
-                    lock (what)
+                    lock (SettingsFilePath)
                     {
                         SubPath = "VoiceCommanderApp";
                         string ProgramPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
@@ -32,7 +32,7 @@ namespace Welcome
                          // for the caller's error handling.
                          if (File.Exists((ProgramPath) + @"\" + SubPath + @"\Window.xml") == false)
                             XMLFileCheck.GenerateXMLFile(ProgramPath + @"\" + SubPath);
-                        what = ProgramPath + @"\" + SubPath + @"\Window.xml";
+                        SettingsFilePath = ProgramPath + @"\" + SubPath + @"\Window.xml";
                     }
                 }
                 catch (Exception ex)
@@ -40,7 +40,7 @@ namespace Welcome
                     System.Windows.MessageBox.Show(ex.Message);
                     Environment.Exit(0);
                 }
-                return what;
+                return SettingsFilePath;
             }
 
             /// <summary>
