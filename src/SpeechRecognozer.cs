@@ -1,6 +1,6 @@
 /*
  * Listens continuously for a fixed set of single words and, on request, shuts the program down
- * with a spoken farewell. StartUp_ScpeechLogger must run first: it builds the one shared engine
+ * with a spoken farewell. StartUp_SpeechRecognizer must run first: it builds the one shared engine
  * and stores the time-of-day word, which joins the word list and later picks the farewell. A
  * recognized word only sets Window1.WantToClose; StopProgram does the actual shutdown.
  */
@@ -12,12 +12,12 @@ namespace Welcome
 {
       class SpeechRecognozer
    {
-        private static string text = "";
+        private static string TimeOfDay_Word = "";
         private static SpeechRecognitionEngine speechRecognitionEngine = null;
-        private static Grammar wordsList;
-        public static void StartUp_ScpeechLogger(string Text)
+        private static Grammar grammar;
+        public static void StartUp_SpeechRecognizer(string Text)
         {
-            text = Text;
+            TimeOfDay_Word = Text;
             try
             {
                 speechRecognitionEngine = createSpeechEngine("de-DE");
@@ -51,8 +51,8 @@ namespace Welcome
                 wordsList.Add(new string[] { txt });
             wordsList.Add(new string[] { "Good" });
             wordsList.Add(new string[] { "Its" });
-            SpeechRecognozer.wordsList = new Grammar(new GrammarBuilder(wordsList));
-            speechRecognitionEngine.LoadGrammar(SpeechRecognozer.wordsList);
+            grammar = new Grammar(new GrammarBuilder(wordsList));
+            speechRecognitionEngine.LoadGrammar(grammar);
         }
        private static SpeechRecognitionEngine createSpeechEngine(string preferredCulture)
         {
@@ -91,14 +91,14 @@ namespace Welcome
                     Window1.WantToClose = true;
                 }
         }
-        static Bye b = new Bye();
+        static Bye bye = new Bye();
         public static void StopProgram()
         {
             Window1.StopTimer();
             SpeakText.StopNow();
             Window1.StopPlayer_Immediately=true;
 
-            b.Show();
+            bye.Show();
             Window1.WantToStop_BackImage = true;
             WindowsCurrentWallpaper.SetOld_WallPaper();
 
@@ -109,7 +109,7 @@ namespace Welcome
             {
                 // Only the word "Morning" gets the longer farewell; rate -4 speaks slower than the
                 // default 0.
-                if (text.Trim().Equals("Morning"))
+                if (TimeOfDay_Word.Trim().Equals("Morning"))
                 {
                     SpeakText.SpeakNow_MyText("Ok "+SystemInformation.UserName+ " Have a good day   Good Bye",-4);
                 }

@@ -277,7 +277,7 @@ namespace Welcome
 
                 // Close-on-voice state is applied only for short time-of-day values, the one case
                 // in which textBlock1 and image5 stay visible.
-                SpeechRecognozer.StartUp_ScpeechLogger(_GoodDayValue);
+                SpeechRecognozer.StartUp_SpeechRecognizer(_GoodDayValue);
                 if (_GoodDayValue.Length <= 11)
                 {
                     OnStratup_CloseOnVoice();
