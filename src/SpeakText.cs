@@ -22,32 +22,32 @@ namespace Welcome
         /// above zero.
         /// </summary>
         public static int times=0;
-        private static Thread t1;
-        private static string txt = "";
+        private static Thread speakThread;
+        private static string greetingText = "";
         public static bool OtherWindow_WantstoStop = false;
         public static void StartThraed_ToSpeak()
         {
-            t1 = new Thread(Repeater);
-            t1.IsBackground = true;   
-            t1.Start();
+            speakThread = new Thread(Repeater);
+            speakThread.IsBackground = true;   
+            speakThread.Start();
         }
         public static void StopNow()
         {
             try
             {
                 // Errors are swallowed, including the case where no thread was ever started.
-                t1.Abort();
+                speakThread.Abort();
             }catch(Exception){}
         }
         private static void Repeater()
         {
-            string currentTimeCode = (CurrentWallpaper.getText());
+            string currentTimeCode = CurrentWallpaper.getText();
             if (currentTimeCode != "")
             {
-                txt = "Good " + currentTimeCode + " " + System.Windows.Forms.SystemInformation.UserName ;
+                greetingText = "Good " + currentTimeCode + " " + System.Windows.Forms.SystemInformation.UserName ;
             }else
                 {
-                    txt = "This Program is not working properly. Please restart My Voice Commander program";
+                    greetingText = "This Program is not working properly. Please restart My Voice Commander program";
                 }
                     
                  // A word longer than 11 characters is treated as a changed info file, while
@@ -55,11 +55,13 @@ namespace Welcome
                  if(currentTimeCode.Length >11)
                 { SpeechRecognozer.StopRecognizer();
                   currentTimeCode = "";
-                  txt = " Hi "+System.Windows.Forms.SystemInformation.UserName+" My Info File has been modified by the user or any other program. Please Restart My Voice Commander";}
+                  greetingText = " Hi "+System.Windows.Forms.SystemInformation.UserName+" My Info File has been modified by the user or any other program. Please Restart My Voice Commander";}
 
-                int List1=ProgramSettings.get_List1Index();
-                int List2=ProgramSettings.get_List2Index();
-                bool vl = ProgramSettings.get_PlayDefaultVoice();
+                // Each getter loads its stored value into SettingsVariables, where the loop and
+                // CallTuneFunction_AccordingToTime read it.
+                ProgramSettings.get_List1Index();
+                ProgramSettings.get_List2Index();
+                ProgramSettings.get_PlayDefaultVoice();
                 CreateAudioResource.CreateResourceDirectory();
              while(true) // to run this thread for ever
             {
@@ -71,7 +73,7 @@ namespace Welcome
                         Window1.PlayerInRecursive = false;
                         // Speak blocks, so one pass lasts the speech time plus the two-second
                         // sleep.
-                        SpeakNow_MyText(txt, -1);
+                        SpeakNow_MyText(greetingText, -1);
                     }
                     else
                     {
@@ -92,17 +94,11 @@ namespace Welcome
             // is its maximum, and Speak returns only after the text is spoken.
             using (SpeechSynthesizer synth = new SpeechSynthesizer())
             {
-                foreach (InstalledVoice voice in synth.GetInstalledVoices())
-                {
-                    VoiceInfo info = voice.VoiceInfo;
-                }
                 synth.Volume = 100;
                 synth.Rate = Rate; //-10 to 10
                 synth.SetOutputToDefaultAudioDevice();
                 synth.SelectVoiceByHints(VoiceGender.Female, VoiceAge.Child);
 
-                PromptBuilder builder = new PromptBuilder();
-                builder.AppendText(textIs);
                 synth.Speak(textIs);
             }
         }
