@@ -21,7 +21,7 @@ namespace Welcome
     /// </summary>
     public partial class Bye : Window
     {
-        private BitmapImage imgg;
+        private BitmapImage wallpaperImage;
         
         public Bye()
         {
@@ -35,18 +35,18 @@ namespace Welcome
              try
             {
                 fileUri = new Uri(CurrentWallpaper.GetCurrentWallpaper(), UriKind.Absolute);
-                imgg = new BitmapImage(fileUri);
-                View.Source = imgg; 
+                wallpaperImage = new BitmapImage(fileUri);
+                View.Source = wallpaperImage; 
             }
             catch (Exception) {
 
             }
 
-            System.Drawing.Rectangle workingArea = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+            System.Drawing.Rectangle screenBounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             // Centering uses the full screen bounds: on 1920×1080 the 387×253 window gets Left
             // 766.5 and Top 413.5.
-            this.Left = (workingArea.Width / 2) - (this.Width / 2);
-            this.Top = (workingArea.Height / 2) - (this.Height / 2);
+            this.Left = (screenBounds.Width / 2) - (this.Width / 2);
+            this.Top = (screenBounds.Height / 2) - (this.Height / 2);
         }
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
