@@ -62,25 +62,25 @@ namespace Welcome
         /// </summary>
         public static Settings set;
         /// <summary>
-        /// While true, the fly thread calls PlayAgain every 500 ms so the tune repeats; while
+        /// While true, the poll thread calls PlayAgain every 500 ms so the tune repeats; while
         /// false, it resets playingCompleted and pauses the player.
         /// </summary>
         public static bool PlayerInRecursive = false;
 
         /// <summary>
         /// Gate for PlayAgain. It is cleared when a play starts and set again by MediaEnded (loop
-        /// mode only) or by the fly thread when looping is off, so a new play never starts over a
+        /// mode only) or by the poll thread when looping is off, so a new play never starts over a
         /// running one.
         /// </summary>
         private bool playingCompleted = true;
         /// <summary>
-        /// Polled by the fly thread; while it is true, every pass sets the player's LoadedBehavior
+        /// Polled by the poll thread; while it is true, every pass sets the player's LoadedBehavior
         /// to Stop.
         /// </summary>
         public static bool StopPlayer_Immediately = false;
 
         /// <summary>
-        /// These request flags are consumed by the fly thread, which resets each one to false
+        /// These request flags are consumed by the poll thread, which resets each one to false
         /// before acting, so one request triggers one action.
         /// </summary>
         public static bool WantToClose = false;
@@ -119,7 +119,7 @@ namespace Welcome
 
         /// <summary>
         /// Matches the mute and play icons to the stored mute setting; when muted it also raises
-        /// SpeakText.OtherWindow_WantstoStop, the flag the fly thread reads to keep these icons in
+        /// SpeakText.OtherWindow_WantstoStop, the flag the poll thread reads to keep these icons in
         /// step.
         /// </summary>
         private void setSettings()
@@ -177,7 +177,7 @@ namespace Welcome
 
         /// <summary>
         /// The whole setup sits in a catch-all, so a failure partway skips every later step,
-        /// including the fly thread and the timer.
+        /// including the poll thread and the timer.
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
@@ -286,7 +286,7 @@ namespace Welcome
 
                 // Started after set exists, because the loop may call OnStratup_CloseOnVoice,
                 // which writes set.checkBox1.
-                StartFlyThread();
+                StartPollThread();
 
                 Btn.Focus();
 
@@ -569,12 +569,12 @@ namespace Welcome
         /// <summary>
         /// Created once; its loop never ends, so it runs until Window_Closing ends the process.
         /// </summary>
-        Thread fly;
-        private void StartFlyThread()
+        Thread poll;
+        private void StartPollThread()
         {
-            if (fly == null)
+            if (poll == null)
             {
-                fly = new Thread(() =>
+                poll = new Thread(() =>
                 {
                     while (true)
                     {
@@ -661,7 +661,7 @@ namespace Welcome
 
 
                 });
-                fly.Start();
+                poll.Start();
 
             }
 
@@ -669,7 +669,7 @@ namespace Welcome
 
         /// <summary>
         /// Hands the MediaElement to CallTuneFunction_AccordingToTime.CallForPlay; playingCompleted
-        /// stays false until MediaEnded or the fly thread resets it.
+        /// stays false until MediaEnded or the poll thread resets it.
         /// </summary>
         private void PlayAgain()
         {
@@ -710,7 +710,7 @@ namespace Welcome
         }
 
         /// <summary>
-        /// Sets both the live speech flag and the stored setting; the fly thread then swaps the
+        /// Sets both the live speech flag and the stored setting; the poll thread then swaps the
         /// icons.
         /// </summary>
         private void image5_Play_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -757,7 +757,7 @@ namespace Welcome
         }
         /// <summary>
         /// Sets the caption, checkbox and tooltip from the stored setting; it needs set to exist,
-        /// and the fly thread reruns it whenever Changed_CloseOnVoice is raised.
+        /// and the poll thread reruns it whenever Changed_CloseOnVoice is raised.
         /// </summary>
         void OnStratup_CloseOnVoice()
         {
